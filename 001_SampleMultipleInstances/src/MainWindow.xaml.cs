@@ -30,18 +30,18 @@ namespace Sample_MultipleInstances
                 // their controller is open and scanning is checked, so connect and scan can be
                 // toggled without restarting threads. The UI culture is copied so the workers
                 // format text the same way the window does.
-                Thread t1 = new Thread(() => ScanPollWorker1())
+                workerThread1 = new Thread(() => ScanPollWorker1())
                 {
                     CurrentCulture = Thread.CurrentThread.CurrentCulture,
                     CurrentUICulture = Thread.CurrentThread.CurrentUICulture
                 };
-                t1.Start();
-                Thread t2 = new Thread(() => ScanPollWorker2())
+                workerThread1.Start();
+                workerThread2 = new Thread(() => ScanPollWorker2())
                 {
                     CurrentCulture = Thread.CurrentThread.CurrentCulture,
                     CurrentUICulture = Thread.CurrentThread.CurrentUICulture
                 };
-                t2.Start();
+                workerThread2.Start();
             }
             catch (Exception ex)
             {
