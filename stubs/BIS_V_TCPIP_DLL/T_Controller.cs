@@ -27,6 +27,7 @@ namespace BIS_V_TCPIP_DLL
         private const int Timeout = 5000;
         private readonly IPEndPoint endPoint;
         private readonly SerialPort serialPort;
+        private readonly object channelLock = new object();
         private TcpClient client;
         private StreamReader reader;
         private StreamWriter writer;
@@ -75,13 +76,16 @@ namespace BIS_V_TCPIP_DLL
         /// </summary>
         public void Close()
         {
-            reader = null;
-            writer = null;
-            if (client != null)
-                client.Close();
-            client = null;
-            if (serialPort != null && serialPort.IsOpen)
-                serialPort.Close();
+            lock (channelLock)
+            {
+                reader = null;
+                writer = null;
+                if (client != null)
+                    client.Close();
+                client = null;
+                if (serialPort != null && serialPort.IsOpen)
+                    serialPort.Close();
+            }
         }
 
         public void Dispose()
@@ -151,12 +155,20 @@ namespace BIS_V_TCPIP_DLL
             Request("WRITE " + head + " " + address + " " + length + " " + bank + " " + Hex(data));
         }
 
+        /// <summary>
+        /// One request and its reply at a time: 001 calls one controller from its window and from
+        /// its poll thread.
+        /// </summary>
         private string Request(string line)
         {
-            if (writer == null)
-                throw new InvalidOperationException("Transport channel is not open");
-            writer.WriteLine(line);
-            string reply = reader.ReadLine();
+            string reply;
+            lock (channelLock)
+            {
+                if (writer == null)
+                    throw new InvalidOperationException("Transport channel is not open");
+                writer.WriteLine(line);
+                reply = reader.ReadLine();
+            }
             if (reply == null)
                 throw new IOException("The controller closed the connection");
             if (reply.StartsWith("ERR "))

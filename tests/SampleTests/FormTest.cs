@@ -55,6 +55,19 @@ namespace SampleTests
         }
 
         /// <summary>
+        /// Clicks a read or write button with the start address and length entered; a write takes
+        /// its hex bytes from the output box.
+        /// </summary>
+        protected string Transfer(string button, string start, string length, string data = null)
+        {
+            Set("startaddress", start);
+            Set("length", length);
+            if (data != null)
+                Set("outputText", data);
+            return Click(button);
+        }
+
+        /// <summary>
         /// Clicks a button that shows a message box and returns the box's caption, closing it from
         /// a timer that runs inside the box's modal loop.
         /// </summary>
@@ -76,6 +89,16 @@ namespace SampleTests
                 Get<Button>(name).PerformClick();
             }
             return caption;
+        }
+
+        /// <summary>
+        /// Runs for each sample's form: both have these two buttons.
+        /// </summary>
+        [Fact]
+        public void SupportAndDisclaimerShowTheirMessageBoxes()
+        {
+            Assert.Equal("Support", MessageBoxCaption("support"));
+            Assert.Equal("Disclaimer of Liability", MessageBoxCaption("disclaimer"));
         }
 
         public virtual void Dispose()

@@ -41,17 +41,12 @@ namespace SampleTests
 
         private string Write(string start, string length, string data)
         {
-            Set("startaddress", start);
-            Set("length", length);
-            Set("outputText", data);
-            return Click("write");
+            return Transfer("write", start, length, data);
         }
 
         private string Read(string start, string length)
         {
-            Set("startaddress", start);
-            Set("length", length);
-            return Click("read");
+            return Transfer("read", start, length);
         }
 
         [Fact]
@@ -150,13 +145,6 @@ namespace SampleTests
             Write("0", "2", "01 02");
             Get<CheckBox>("only_selected_tags_rw").Checked = false;
             Assert.Equal("01 02 03 00 00 00 00 00   00 ", Read("0", "2"));
-        }
-
-        [Fact]
-        public void SupportAndDisclaimerShowTheirMessageBoxes()
-        {
-            Assert.Equal("Support", MessageBoxCaption("support"));
-            Assert.Equal("Disclaimer of Liability", MessageBoxCaption("disclaimer"));
         }
 
         [Fact]

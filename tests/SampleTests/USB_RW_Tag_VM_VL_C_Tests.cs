@@ -26,17 +26,12 @@ namespace SampleTests
 
         private string Read(string start, string length)
         {
-            Set("startaddress", start);
-            Set("length", length);
-            return Click("read_tag");
+            return Transfer("read_tag", start, length);
         }
 
         private string Write(string start, string length, string data)
         {
-            Set("startaddress", start);
-            Set("length", length);
-            Set("outputText", data);
-            return Click("write_tag");
+            return Transfer("write_tag", start, length, data);
         }
 
         [Fact]
@@ -75,13 +70,6 @@ namespace SampleTests
             Assert.Equal("AB CD ", Read("126", "2"));
             Get<RadioButton>("h1_select").Checked = true;
             Assert.Equal("00 00 ", Read("126", "2"));
-        }
-
-        [Fact]
-        public void SupportAndDisclaimerShowTheirMessageBoxes()
-        {
-            Assert.Equal("Support", MessageBoxCaption("support"));
-            Assert.Equal("Disclaimer of Liability", MessageBoxCaption("disclaimer"));
         }
 
         [Fact]
