@@ -21,6 +21,11 @@ namespace ControllerDevice
         public byte[] Tid;
         public byte[] User;
         public bool Selected;
+
+        public byte[] Id(string idType)
+        {
+            return idType == "EPC" ? Epc : Tid;
+        }
     }
 
     public class Device
@@ -129,8 +134,7 @@ namespace ControllerDevice
                             return "OK ";
                         case "LIST":
                             List<Tag> listed = Listed(head, a[3], int.Parse(a[2]));
-                            List<byte[]> ids = listed.Select(t => a[1] == "EPC" ? t.Epc : t.Tid).ToList();
-                            return "OK " + a[1] + " " + ids.Sum(id => id.Length) + string.Concat(listed.Select((t, i) => " " + t.AntPort + ":" + Hex(ids[i])));
+                            return "OK " + a[1] + " " + listed.Sum(t => t.Id(a[1]).Length) + string.Concat(listed.Select(t => " " + t.AntPort + ":" + Hex(t.Id(a[1]))));
                         case "GETPOWER":
                             return "OK " + power[Head(a[1])];
                         case "SETPOWER":
@@ -138,7 +142,7 @@ namespace ControllerDevice
                             return "OK ";
                         case "SELECT":
                             byte[] wanted = Bytes(a[4]).Take(int.Parse(a[3])).ToArray();
-                            Tag match = AtHead(int.Parse(a[1])).FirstOrDefault(t => (a[2] == "EPC" ? t.Epc : t.Tid).SequenceEqual(wanted));
+                            Tag match = AtHead(int.Parse(a[1])).FirstOrDefault(t => t.Id(a[2]).SequenceEqual(wanted));
                             if (match == null)
                                 return "ERR No tag with " + a[2] + " " + a[4] + " at head " + a[1];
                             match.Selected = true;
