@@ -243,10 +243,6 @@ namespace Sample_MultipleInstances
         {
             if (!IsOpen1)
             {
-                // The flag flips before the connection is attempted, and the button text follows
-                // it. Whether the button connects or closes depends only on this flag.
-                IsOpen1 = true;
-                btn1.Content = "Close 1";
                 try
                 {
                     IPEndPoint ep = CreateIPEndPoint(txt1_IP.Text);
@@ -256,9 +252,17 @@ namespace Sample_MultipleInstances
                     // Sends the head chosen in the combo box, so a selection made before
                     // connecting takes effect once the link is up.
                     ControllerObj1.Set_BIS_V_Head(CurrHeadDev1,true);
+                    // The flag flips once the link is up, and the button text follows it. Whether
+                    // the button connects or closes depends only on this flag.
+                    IsOpen1 = true;
+                    btn1.Content = "Close 1";
                 }
                 catch (Exception ex)
                 {
+                    // A controller that failed to connect is closed and dropped, so the poller
+                    // never uses it.
+                    if (ControllerObj1 != null) ControllerObj1.Close();
+                    ControllerObj1 = null;
                     MessageBox.Show(ex.Message, "Warning!", MessageBoxButton.OK, MessageBoxImage.Warning);
                 }
             }
@@ -269,8 +273,6 @@ namespace Sample_MultipleInstances
                 IsOpen1 = false;
                 btn1.Content = "Connect 1";
                 txt1_Log.Text = "";
-                // The controller may still be null if creating the endpoint failed before it was
-                // assigned.
                 if (ControllerObj1 != null) ControllerObj1.Close();
                 ControllerObj1 = null;
             }
@@ -281,8 +283,6 @@ namespace Sample_MultipleInstances
             {
                 // Same sequence as Btn1_Click. The second controller is created with 2 where the
                 // first uses 1.
-                IsOpen2 = true;
-                btn2.Content = "Close 2";
                 try
                 {
                     IPEndPoint ep = CreateIPEndPoint(txt2_IP.Text);
@@ -290,9 +290,13 @@ namespace Sample_MultipleInstances
                     ControllerObj2.Open();
                     txt2_Log.Text = ControllerObj2.ReadVersion();
                     ControllerObj2.Set_BIS_V_Head(CurrHeadDev2, true);
+                    IsOpen2 = true;
+                    btn2.Content = "Close 2";
                 }
                 catch (Exception ex)
                 {
+                    if (ControllerObj2 != null) ControllerObj2.Close();
+                    ControllerObj2 = null;
                     MessageBox.Show(ex.Message, "Warning!", MessageBoxButton.OK, MessageBoxImage.Warning);
                 }
             }
@@ -329,15 +333,19 @@ namespace Sample_MultipleInstances
             while (!SkipCycle)
             {
                 result = "";
-                // ControllerObj1 is read only while IsOpen1 is true. The UI thread clears IsOpen1
-                // before it closes and nulls the controller.
+                // ControllerObj1 is read only while IsOpen1 is true, checked again under IsOpen1's
+                // lock, whose setter the UI thread waits on before it closes and nulls the
+                // controller. The result is handed on without waiting, so Window_Closing's Join
+                // cannot block a worker waiting for the UI thread.
                 if (IsOpen1 && DoScan1)
                 {
                     try
                     {
                         result = "";
                         //GetMultiTags
-                        T_TagList TagList = ControllerObj1.GetMultipleTags(true, 255, "0");
+                        T_TagList TagList;
+                        lock (lockIsOpen1)
+                            TagList = IsOpen1 ? ControllerObj1.GetMultipleTags(true, 255, "0") : null;
                         if (TagList == null)
                             continue;
                         for (int i = 0; i < TagList.TagCount; i++)
@@ -380,10 +388,10 @@ namespace Sample_MultipleInstances
                             result += "\n";
                         }
                         //Show result on Form
-                        this.Dispatcher.Invoke(new Action(() =>
+                        this.Dispatcher.BeginInvoke(new Action<string>(text =>
                         {
-                            txt1_Log.Text = result;
-                        }), null);
+                            txt1_Log.Text = text;
+                        }), result);
                     }
                     catch (Exception ex)
                     {
@@ -391,10 +399,10 @@ namespace Sample_MultipleInstances
                         // partial tag list can appear above the error.
                         result += ex.Message;
                         //Show result on Form
-                        this.Dispatcher.Invoke(new Action(() =>
+                        this.Dispatcher.BeginInvoke(new Action<string>(text =>
                         {
-                            txt1_Log.Text = result;
-                        }), null);
+                            txt1_Log.Text = text;
+                        }), result);
                     }
                 }
                 // A 200 ms pause gives at most about five polls per second per controller. The
@@ -418,7 +426,9 @@ namespace Sample_MultipleInstances
                     {
                         result = "";
                         //GetMultiTags
-                        T_TagList TagList = ControllerObj2.GetMultipleTags(true, 255, "0");
+                        T_TagList TagList;
+                        lock (lockIsOpen2)
+                            TagList = IsOpen2 ? ControllerObj2.GetMultipleTags(true, 255, "0") : null;
                         if (TagList == null)
                             continue;
                         for (int i = 0; i < TagList.TagCount; i++)
@@ -455,19 +465,19 @@ namespace Sample_MultipleInstances
                             result += "\n";
                         }
                         //Show result on Form
-                        this.Dispatcher.Invoke(new Action(() =>
+                        this.Dispatcher.BeginInvoke(new Action<string>(text =>
                         {
-                            txt2_Log.Text = result;
-                        }), null);
+                            txt2_Log.Text = text;
+                        }), result);
                     }
                     catch (Exception ex)
                     {
                         result += ex.Message;
                         //Show result on Form
-                        this.Dispatcher.Invoke(new Action(() =>
+                        this.Dispatcher.BeginInvoke(new Action<string>(text =>
                         {
-                            txt2_Log.Text = result;
-                        }), null);
+                            txt2_Log.Text = text;
+                        }), result);
                     }
                 }
                 Thread.Sleep(200);
@@ -480,10 +490,12 @@ namespace Sample_MultipleInstances
         private void Window_Closing(object sender, CancelEventArgs e)
         {
             // Stops both poll loops. Each worker then finishes its current pass, including the 200
-            // ms pause.
+            // ms pause, and only then are the controllers still open closed.
             SkipCycle = true;
             if(workerThread1!=null) workerThread1.Join();
             if(workerThread2!=null) workerThread2.Join();
+            if (ControllerObj1 != null) ControllerObj1.Close();
+            if (ControllerObj2 != null) ControllerObj2.Close();
         }
 
         #region DropDown Closed
