@@ -577,8 +577,8 @@ namespace TCPIP_RW_Tag_UHF
                     // Convert.ToByte with base 16 throws on a non-hex pair, before any address
                     // check or controller call.
                     byte[] write_data = charPairs.Select(s => Convert.ToByte(s, 16)).ToArray();
-                    // Because 507 already parsed the length, this mainly rejects a bad start
-                    // address or a length over 1024.
+                    // Because the length check above already parsed the length, this mainly
+                    // rejects a bad start address or a length over 1024.
                     if (!(uint.TryParse(start_address, out start) && uint.TryParse(length_to_write, out len)) ||
                         Convert.ToUInt32(length_to_write) > 1024)
                     {
